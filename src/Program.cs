@@ -27,9 +27,15 @@ namespace consoleSecretNumber
                 Console.WriteLine();
                 Console.WriteLine("Enter a number to guess: ");
                 strUserInput = Console.ReadLine();
-                // Non-numeric input makes Convert throw and end the game; empty input (null at end
-                // of stream) converts to 0, which is below every secret and reads as too low.
-                userGuess = Convert.ToInt32(strUserInput);
+                // the game ends when the input does; an empty line or a word that isn't a number asks again
+                if (strUserInput == null)
+                {
+                    return;
+                }
+                if (!int.TryParse(strUserInput, out userGuess))
+                {
+                    continue;
+                }
 
                 if (userGuess > secretNumber)
                 {

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Reflection;
 using System.Text.RegularExpressions;
+using System.Threading.Tasks;
 using Xunit;
 
 namespace consoleSecretNumber
@@ -23,8 +24,8 @@ namespace consoleSecretNumber
         [Fact]
         public void WholeGameEndsInAWinWithTheSecretNumber()
         {
-            // 0 and 21, then 1 to 20, then the Enter that closes the game
-            string input = "0\n21\n";
+            // a word and an empty line, which are asked again, 0 and 21, then 1 to 20, then the Enter that closes the game
+            string input = "ten\n\n0\n21\n";
             for (int guess = 1; guess <= 20; guess++)
             {
                 input += guess + "\n";
@@ -37,9 +38,9 @@ namespace consoleSecretNumber
         }
 
         [Fact]
-        public void GuessThatIsNotANumberEndsTheGame()
+        public void InputThatEndsBeforeTheWinEndsTheGame()
         {
-            Assert.Throws<FormatException>(() => Play("ten\n"));
+            Assert.True(Task.Run(() => Play("")).Wait(10000));
         }
     }
 }
